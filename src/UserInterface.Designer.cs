@@ -32,6 +32,7 @@ namespace p16dbg.UI.Windows.UserInterface
             this.flagsDoProcessadorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tabelaDeSímbolosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.janelaDeDebugToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.testeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripContainer1 = new System.Windows.Forms.ToolStripContainer();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
@@ -227,7 +228,8 @@ namespace p16dbg.UI.Windows.UserInterface
             this.breakpointsToolStripMenuItem,
             this.flagsDoProcessadorToolStripMenuItem,
             this.tabelaDeSímbolosToolStripMenuItem,
-            this.janelaDeDebugToolStripMenuItem});
+            this.janelaDeDebugToolStripMenuItem,
+            this.testeToolStripMenuItem});
             this.verToolStripMenuItem.Name = "verToolStripMenuItem";
             this.verToolStripMenuItem.Size = new System.Drawing.Size(48, 20);
             this.verToolStripMenuItem.Text = "&Show";
@@ -279,6 +281,13 @@ namespace p16dbg.UI.Windows.UserInterface
             this.janelaDeDebugToolStripMenuItem.Size = new System.Drawing.Size(148, 22);
             this.janelaDeDebugToolStripMenuItem.Text = "S&ource code";
             this.janelaDeDebugToolStripMenuItem.Click += new System.EventHandler(this.debugWindowToolStrip_Click);
+            // 
+            // testeToolStripMenuItem
+            // 
+            this.testeToolStripMenuItem.Name = "testeToolStripMenuItem";
+            this.testeToolStripMenuItem.Size = new System.Drawing.Size(148, 22);
+            this.testeToolStripMenuItem.Text = "&Configuration...";
+            this.testeToolStripMenuItem.Click += new System.EventHandler(this.testeToolStripMenuItem_Click);
             // 
             // toolStripContainer1
             // 
@@ -339,6 +348,7 @@ namespace p16dbg.UI.Windows.UserInterface
             this.dockPanel1.Name = "dockPanel1";
             this.dockPanel1.Size = new System.Drawing.Size(1135, 276);
             this.dockPanel1.TabIndex = 4;
+            this.dockPanel1.Theme = new WeifenLuo.WinFormsUI.Docking.PlainTheme();
             // 
             // toolStrip3
             // 
@@ -353,7 +363,7 @@ namespace p16dbg.UI.Windows.UserInterface
             this.toolStripLabel3,
             this.portTextFieldControl,
             this.connSocketToolStripButton});
-            this.toolStrip3.Location = new System.Drawing.Point(61, 25);
+            this.toolStrip3.Location = new System.Drawing.Point(491, 0);
             this.toolStrip3.Name = "toolStrip3";
             this.toolStrip3.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
             this.toolStrip3.Size = new System.Drawing.Size(523, 25);
@@ -438,7 +448,6 @@ namespace p16dbg.UI.Windows.UserInterface
             this.toolStrip2.Name = "toolStrip2";
             this.toolStrip2.Size = new System.Drawing.Size(58, 25);
             this.toolStrip2.TabIndex = 0;
-            this.toolStrip2.Move += new System.EventHandler(this.toolStrip1_Move);
             // 
             // loadToolStripButton
             // 
@@ -730,5 +739,6 @@ namespace p16dbg.UI.Windows.UserInterface
         private System.Windows.Forms.ToolStripMenuItem resetAoCPUToolStripMenuItem;
         private System.Windows.Forms.ToolStripButton irqToolStripButton;
         private System.Windows.Forms.ToolStripMenuItem irqToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem testeToolStripMenuItem;
     }
 }

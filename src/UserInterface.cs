@@ -156,6 +156,15 @@ namespace p16dbg.UI.Windows.UserInterface
             });
         }
 
+        private void LowLevelOperations_CPUStopped(LowLevelOperations.CpuStoppedRVal arg)
+        {
+            // The stop ends the wait, so the 500 ms callback cannot disable the windows after it.
+            if (this.waitingForCpuStoppedTimer != null)
+                this.waitingForCpuStoppedTimer.Dispose();
+            Timer timer = new Timer(LowLevelOperations_CPUStopped_delayed, arg, REFRESH_WINDOWS_ON_CPU_STOPPED_TIMEOUT, Timeout.Infinite);
+            delay_timers.Enqueue(timer);
+        }
+
         private void LowLevelOperations_CPUStopped_delayed(object arg)
         {
             Timer timer;
@@ -490,6 +499,7 @@ namespace p16dbg.UI.Windows.UserInterface
             {
                 ConfigurationProperties settings = ConfigurationProperties.GetConfigurationPropertiesFrom(Settings.Default);
                 this.configurationWindow = new ConfigurationWindow(this.configurationWindow.NewSettings);
+                this.configurationWindow.PropertyChanged += ConfigurationWindow_PropertyChanged;
             }
 
             this.configurationWindow.Show(this.dockPanel1);
