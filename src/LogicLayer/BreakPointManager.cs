@@ -60,17 +60,6 @@ namespace p16dbg.LogicLayer
             return -1;
         }
 
-        /// <returns>the slot holding the line, or -1</returns>
-        public int FindBreakPointByLine(int line)
-        {
-            for (int idx = 0; idx < MAX_BREAKPOINTS; idx++)
-            {
-                if (!breakPoints[idx].Killed && breakPoints[idx].Line == line)
-                    return idx;
-            }
-            return -1;
-        }
-
         public void RemoveBreakPointByIdx(int idx)
         {
             breakPoints[idx].Killed = true;

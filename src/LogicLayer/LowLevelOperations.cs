@@ -94,11 +94,6 @@ namespace p16dbg.LogicLayer
             Error?.Invoke(message);
         }
 
-        public static void OnWarning(string message)
-        {
-            Warning?.Invoke(message);
-        }
-
         public static void OnDiagnosticMessageReceived(string message)
         {
             OnDiagnosticMessageReceived(message, DIAGNOSTIC_MESSAGE_TIMEOUT);

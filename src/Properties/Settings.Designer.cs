@@ -28,7 +28,7 @@ namespace p16dbg.UI.Windows.UserInterface.Properties
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("1151, 411")]
+        [global::System.Configuration.DefaultSettingValueAttribute("1270, 720")]
         public global::System.Drawing.Size WindowSize
         {
             get
