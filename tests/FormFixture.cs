@@ -47,8 +47,15 @@ namespace p16dbg.Tests
                 while (true)
                 {
                     Thread.Sleep(100);
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                        box.BeginInvoke((MethodInvoker)box.Close);
+                    try
+                    {
+                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox") && f.IsHandleCreated).ToList())
+                            box.BeginInvoke((MethodInvoker)box.Close);
+                    }
+                    catch (Exception)
+                    {
+                        // A box that closes meanwhile is looked at again on the next round
+                    }
                 }
             }) { IsBackground = true }.Start();
         }
