@@ -12,8 +12,6 @@ namespace p16dbg.LogicLayer.HostCommunicationProvider
         public SerialHostProvider(string port, int baud, Parity parity, int dataBits, StopBits stopBits)
         {
             this.port = new SerialPort(port, baud, parity, dataBits, stopBits);
-            this.port.ReadTimeout = READ_TIMEOUT;
-            this.port.WriteTimeout = READ_TIMEOUT;
             this.port.Open();
             Open(this.port.BaseStream);
         }
