@@ -40,7 +40,7 @@ namespace p16dbg.Tests
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
             ui.Start();
-            Assert.True(loaded.Wait(60000), "the main window did not load");
+            Assert.True(loaded.Wait(60000), "the main window did not load" + OpenForms());
             // Message boxes would wait for a click; each one is closed as it opens
             new Thread(() =>
             {
@@ -58,6 +58,11 @@ namespace p16dbg.Tests
                     }
                 }
             }) { IsBackground = true }.Start();
+        }
+
+        private static string OpenForms()
+        {
+            return "; open: " + string.Join("; ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " " + string.Join("|", f.Controls.Cast<Control>().Select(c => c.GetType().Name + ":" + c.Text))));
         }
 
         public void Run(Action action)
@@ -100,7 +105,7 @@ namespace p16dbg.Tests
             DateTime end = DateTime.Now.AddSeconds(20);
             while (!condition() && DateTime.Now < end)
                 Thread.Sleep(50);
-            Assert.True(condition(), what);
+            Assert.True(condition(), what + OpenForms());
         }
 
         public string Text

@@ -146,7 +146,7 @@ namespace p16dbg.UI.Windows.Controls
         {
             if (regIdx != PC_REGISTER || !IsHandleCreated)
                 return;
-            this.Invoke((MethodInvoker)delegate
+            this.BeginInvoke((MethodInvoker)delegate
             {
                 int lineIdx;
                 PcLineIndex = DebugLogic.AddressCodeTranslation.TryGetValue(newValue, out lineIdx) ? lineIdx : -1;

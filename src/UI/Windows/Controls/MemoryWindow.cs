@@ -35,7 +35,7 @@ namespace p16dbg.UI.Windows.Controls
             LowLevelOperations.CommandQueue.Enqueue(new DebugCommand(() =>
             {
                 List<ValueChecked> data = LowLevelOperations.ReadMemory(address, ROWS * ROW_LENGTH);
-                this.Invoke((MethodInvoker)delegate
+                this.BeginInvoke((MethodInvoker)delegate
                 {
                     memoryListView.BeginUpdate();
                     memoryListView.Items.Clear();

@@ -30,7 +30,7 @@ namespace p16dbg.UI.Windows.Controls
                 ushort[] values = new ushort[RegisterManager.REGISTER_COUNT];
                 for (int idx = 0; idx < values.Length; idx++)
                     values[idx] = DebugLogic.RegisterManagerActual.PeekRegister(idx);
-                this.Invoke((MethodInvoker)delegate
+                this.BeginInvoke((MethodInvoker)delegate
                 {
                     for (int idx = 0; idx < values.Length; idx++)
                         registersListView.Items[idx].SubItems[1].Text = values[idx].ToString("X4");
