@@ -1,3 +1,4 @@
+using p16dbg.Common;
 using p16dbg.LogicLayer;
 using p16dbg.UI.Windows.Controls;
 using System;
@@ -18,7 +19,9 @@ namespace p16dbg.Tests
         public RunControlTests(FormFixture fixture)
         {
             this.fixture = fixture;
-            fixture.LoadProgram();
+            // One load serves the tests that follow it
+            if (!fixture.Connected || (DebugLogic.State & DebugState.BinaryFileLoaded) == 0 || fixture.Run(() => fixture.TextArea.Items.Count) != 6)
+                fixture.LoadProgram();
             fixture.ClearBreakPoints();
         }
 
