@@ -118,6 +118,8 @@ namespace p16dbg.Tests
             Assert.Equal(0x0005, fixture.TargetRegister(CPSR));
             FlagsListView flags = fixture.Field<FlagsWindow>("flagsWindow").ListView;
             FormFixture.WaitFor(() => fixture.Run(() => string.Concat(new[] { "M", "I", "N", "V", "C", "Z" }.Select(f => flags[f, 1]))) == "000101", "the flags window shows the CPSR");
+            ListView registers = (ListView)fixture.Field<RegistersWindow>("registersWindow").Controls[0];
+            FormFixture.WaitFor(() => fixture.Run(() => registers.Items[PC].SubItems[1].Text + registers.Items[CPSR].SubItems[1].Text) == "00000005", "the registers window shows R15 and the CPSR");
         }
 
         [Fact]

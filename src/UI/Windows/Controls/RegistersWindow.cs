@@ -18,24 +18,29 @@ namespace p16dbg.UI.Windows.Controls
                 string name = idx < 16 ? "R" + idx : idx == 16 ? "SPSR" : "CPSR";
                 registersListView.Items.Add(new ListViewItem(new[] { name, "0000" }));
             }
+            DebugLogic.RegisterManagerNormal.RegisterChanged += RegisterManagerNormal_RegisterChanged;
         }
 
         /// <summary>
-        /// Reads the registers on the command worker and shows them
+        /// Reads the registers on the command worker; each read reaches the window as a change
         /// </summary>
         public void RefreshRegisters()
         {
             LowLevelOperations.CommandQueue.Enqueue(new DebugCommand(() =>
             {
-                ushort[] values = new ushort[RegisterManager.REGISTER_COUNT];
-                for (int idx = 0; idx < values.Length; idx++)
-                    values[idx] = DebugLogic.RegisterManagerActual.PeekRegister(idx);
-                this.BeginInvoke((MethodInvoker)delegate
-                {
-                    for (int idx = 0; idx < values.Length; idx++)
-                        registersListView.Items[idx].SubItems[1].Text = values[idx].ToString("X4");
-                });
+                for (int idx = 0; idx < RegisterManager.REGISTER_COUNT; idx++)
+                    DebugLogic.RegisterManagerActual.PeekRegister(idx);
             }));
+        }
+
+        private void RegisterManagerNormal_RegisterChanged(int regIdx, ushort newValue)
+        {
+            if (!IsHandleCreated)
+                return;
+            this.BeginInvoke((MethodInvoker)delegate
+            {
+                registersListView.Items[regIdx].SubItems[1].Text = newValue.ToString("X4");
+            });
         }
     }
 }
