@@ -96,9 +96,15 @@ namespace p16dbg.UI.Windows.UserInterface
                 // Symbol, address and breakpoint-line tables are rebuilt from the listing and must
                 // be cleared first.
                 DebugLogic.ClearCollectionsForDebugInformation();
-                LogicOperations.LoadListFile(myStream, DebugLogic.SectionInfo, DebugLogic.SymbolicTable, DebugLogic.ByteCodes, DebugLogic.AddressCodeTranslation, DebugLogic.CodeAddressTranslation, DebugLogic.BreakableLines);
-                LowLevelOperations.OnDiagnosticMessageReceived("List file loaded successfully");
-                myStream.Close();
+                try
+                {
+                    LogicOperations.LoadListFile(myStream, DebugLogic.SectionInfo, DebugLogic.SymbolicTable, DebugLogic.ByteCodes, DebugLogic.AddressCodeTranslation, DebugLogic.CodeAddressTranslation, DebugLogic.BreakableLines);
+                    LowLevelOperations.OnDiagnosticMessageReceived("List file loaded successfully");
+                }
+                finally
+                {
+                    myStream.Close();
+                }
                 DebugLogic.State |= DebugState.ListFileLoaded;
 
                 // Breakpoints are kept only when the same file is loaded again
@@ -154,8 +160,14 @@ namespace p16dbg.UI.Windows.UserInterface
                 // finishes.
                 LowLevelOperations.CommandQueue.Enqueue(new DebugCommand(() =>
                 {
-                    LogicOperations.LoadBinaryFile(binaryStream);
-                    binaryStream.Close();
+                    try
+                    {
+                        LogicOperations.LoadBinaryFile(binaryStream);
+                    }
+                    finally
+                    {
+                        binaryStream.Close();
+                    }
                     LowLevelOperations.OnDiagnosticMessageReceived("Binary file loaded successfully");
                     userInterface.Invoke((MethodInvoker)delegate
                     {

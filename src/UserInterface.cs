@@ -111,6 +111,12 @@ namespace p16dbg.UI.Windows.UserInterface
 
         private void LowLevelOperations_Error(string message)
         {
+            // Raised on the command worker too; the windows and the box belong to the UI thread
+            if (this.InvokeRequired)
+            {
+                this.Invoke((MethodInvoker)delegate { LowLevelOperations_Error(message); });
+                return;
+            }
             if((DebugLogic.State & DebugState.ProviderConfigured) == 0)
             {
                 EnableWindows(false, false);
@@ -139,8 +145,10 @@ namespace p16dbg.UI.Windows.UserInterface
         private void LowLevelOperations_WaitingForCPUStopped(int command)
         {
             // The timer fires once after 500 ms (period -1); if the CPU has not stopped by then,
-            // the windows are disabled and only Stop stays enabled. A newer wait replaces this
-            // field without disposing the older timer.
+            // the windows are disabled and only Stop stays enabled. A newer wait disposes the
+            // older timer before it replaces this field.
+            if (this.waitingForCpuStoppedTimer != null)
+                this.waitingForCpuStoppedTimer.Dispose();
             this.waitingForCpuStoppedTimer = new System.Threading.Timer(LowLevelOperations_WaitingForCPUStoppedTimeoutCallback, command, UserInterface.WAITING_FOR_CPU_STOPPED_TIMEOUT, -1);
             LowLevelOperations.OnDiagnosticMessageReceived("Wainting for Target to stop...", -1);
         }
@@ -498,7 +506,7 @@ namespace p16dbg.UI.Windows.UserInterface
             if (this.configurationWindow.IsDisposed)
             {
                 ConfigurationProperties settings = ConfigurationProperties.GetConfigurationPropertiesFrom(Settings.Default);
-                this.configurationWindow = new ConfigurationWindow(this.configurationWindow.NewSettings);
+                this.configurationWindow = new ConfigurationWindow(settings);
                 this.configurationWindow.PropertyChanged += ConfigurationWindow_PropertyChanged;
             }
 

@@ -39,8 +39,14 @@ namespace p16dbg.Tests
             ChangeFont(12f);
             fixture.Run(() => fixture.Field<ConfigurationWindow>("configurationWindow").Close());
             Assert.True(fixture.Field<ConfigurationWindow>("configurationWindow").IsDisposed);
+            // A toolbar moved while the window is closed keeps its place when the reopened one saves
+            Point place = Settings.Default.ToolStrip3Position;
+            Settings.Default.ToolStrip3Position = new Point(place.X + 7, place.Y);
             ChangeFont(14f);
+            Assert.Equal(new Point(place.X + 7, place.Y), Settings.Default.ToolStrip3Position);
             fixture.Run(() => fixture.Field<ConfigurationWindow>("configurationWindow").Close());
+            Settings.Default.ToolStrip3Position = place;
+            Settings.Default.Save();
         }
     }
 }

@@ -45,14 +45,26 @@ namespace p16dbg.Tests
             listener.Start();
             string closedPort = ((IPEndPoint)listener.LocalEndpoint).Port.ToString();
             listener.Stop();
-            foreach (string port in new[] { closedPort, "not a port" })
+            // The error is raised on the command worker; the form must not touch its controls there
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
             {
-                lock (fixture.Errors)
-                    fixture.Errors.Clear();
-                fixture.Run(() => fixture.Field<ToolStripTextBox>("portTextFieldControl").Text = port);
-                fixture.Handler("connSocketToolStripButton_Click");
-                FormFixture.WaitFor(() => { lock (fixture.Errors) return fixture.Errors.Contains(SIMULATOR_ERROR); }, "the error for port " + port);
-                Assert.Equal("Connect", fixture.Run(() => fixture.Field<ToolStripButton>("connSocketToolStripButton").Text));
+                foreach (string port in new[] { closedPort, "not a port" })
+                {
+                    lock (fixture.Errors)
+                        fixture.Errors.Clear();
+                    fixture.Run(() => fixture.Field<ToolStripTextBox>("portTextFieldControl").Text = port);
+                    fixture.Handler("connSocketToolStripButton_Click");
+                    FormFixture.WaitFor(() => { lock (fixture.Errors) return fixture.Errors.Contains(SIMULATOR_ERROR); }, "the error for port " + port);
+                    fixture.OnWorker(() => 0);
+                    lock (fixture.Errors)
+                        Assert.Equal(new[] { SIMULATOR_ERROR }, fixture.Errors);
+                    Assert.Equal("Connect", fixture.Run(() => fixture.Field<ToolStripButton>("connSocketToolStripButton").Text));
+                }
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
             }
         }
 
