@@ -268,7 +268,6 @@ namespace p16dbg.UI.Windows.UserInterface
             LowLevelOperations.AbortCurrentCommand = true;
             EnableWindows(false, false);
 
-            // P1.6
             irqToolStripButton.Enabled = false;
             irqToolStripMenuItem.Enabled = false;
 
@@ -295,7 +294,6 @@ namespace p16dbg.UI.Windows.UserInterface
             symbolsWindow.Enabled = state;
             loadToolStripButton.Enabled = state;
 
-            // P1.6
             reloadToolStripButton.Enabled = state;
             stopToolStripButton.Enabled = waitingForCPU;
             cpuRstButton.Enabled = state;
@@ -314,7 +312,6 @@ namespace p16dbg.UI.Windows.UserInterface
             flagsToolStripButton.Enabled = state;
             loadToolStripMenuItem.Enabled = state;
 
-            // P1.6
             this.reloadToolStripMenuItem.Enabled = state;
 
             continueToolStripMenuItem.Enabled = state;
@@ -323,7 +320,6 @@ namespace p16dbg.UI.Windows.UserInterface
             stepOverToolStripMenuItem.Enabled = true;
             stopToolStripMenuItem.Enabled = waitingForCPU;
 
-            // P1.6
             this.resetAoCPUToolStripMenuItem.Enabled = state;
 
 
@@ -410,7 +406,6 @@ namespace p16dbg.UI.Windows.UserInterface
         }
 
         /// <summary>
-        /// P1.5
         /// Loads the debugger windwos configuration
         /// </summary>
         public void CarregarConfiguracao()
@@ -495,7 +490,6 @@ namespace p16dbg.UI.Windows.UserInterface
         }
 
         /// <summary>
-        /// P1.7
         /// Evento para abrir a janela de configuração da aplicação 
         /// </summary>
         /// <param name="sender"></param>
@@ -514,7 +508,6 @@ namespace p16dbg.UI.Windows.UserInterface
         }
 
         /// <summary>
-        /// P1.7
         /// Guarda as configurações alteradas na janela de configuração
         /// </summary>
         /// <param name="configurationSettings"></param>
@@ -629,7 +622,6 @@ namespace p16dbg.UI.Windows.UserInterface
         }
 
         /// <summary>
-        /// p1.5
         /// Preenche a lista com as portas série disponíveis
         /// </summary>
         /// <param name="sender"></param>
