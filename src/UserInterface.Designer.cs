@@ -32,7 +32,7 @@ namespace p16dbg.UI.Windows.UserInterface
             this.flagsDoProcessadorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tabelaDeSímbolosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.janelaDeDebugToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.testeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.configurationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripContainer1 = new System.Windows.Forms.ToolStripContainer();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
@@ -229,7 +229,7 @@ namespace p16dbg.UI.Windows.UserInterface
             this.flagsDoProcessadorToolStripMenuItem,
             this.tabelaDeSímbolosToolStripMenuItem,
             this.janelaDeDebugToolStripMenuItem,
-            this.testeToolStripMenuItem});
+            this.configurationToolStripMenuItem});
             this.verToolStripMenuItem.Name = "verToolStripMenuItem";
             this.verToolStripMenuItem.Size = new System.Drawing.Size(48, 20);
             this.verToolStripMenuItem.Text = "&Show";
@@ -282,12 +282,12 @@ namespace p16dbg.UI.Windows.UserInterface
             this.janelaDeDebugToolStripMenuItem.Text = "S&ource code";
             this.janelaDeDebugToolStripMenuItem.Click += new System.EventHandler(this.debugWindowToolStrip_Click);
             // 
-            // testeToolStripMenuItem
+            // configurationToolStripMenuItem
             // 
-            this.testeToolStripMenuItem.Name = "testeToolStripMenuItem";
-            this.testeToolStripMenuItem.Size = new System.Drawing.Size(148, 22);
-            this.testeToolStripMenuItem.Text = "&Configuration...";
-            this.testeToolStripMenuItem.Click += new System.EventHandler(this.testeToolStripMenuItem_Click);
+            this.configurationToolStripMenuItem.Name = "configurationToolStripMenuItem";
+            this.configurationToolStripMenuItem.Size = new System.Drawing.Size(148, 22);
+            this.configurationToolStripMenuItem.Text = "&Configuration...";
+            this.configurationToolStripMenuItem.Click += new System.EventHandler(this.configurationToolStripMenuItem_Click);
             // 
             // toolStripContainer1
             // 
@@ -739,6 +739,6 @@ namespace p16dbg.UI.Windows.UserInterface
         private System.Windows.Forms.ToolStripMenuItem resetAoCPUToolStripMenuItem;
         private System.Windows.Forms.ToolStripButton irqToolStripButton;
         private System.Windows.Forms.ToolStripMenuItem irqToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem testeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem configurationToolStripMenuItem;
     }
 }

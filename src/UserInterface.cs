@@ -44,7 +44,7 @@ namespace p16dbg.UI.Windows.UserInterface
 
         private Controller controller;
 
-        private Timer t;
+        private Timer statusClearTimer;
 
         /// <summary>
         /// Timer da função que espera que a CPU pare
@@ -381,7 +381,7 @@ namespace p16dbg.UI.Windows.UserInterface
 
             // The timer is created without a due time and is armed by the diagnostic-message
             // handler; when it fires it clears the status text.
-            t = new Timer((object arg) =>
+            statusClearTimer = new Timer((object arg) =>
             {
                 this.Invoke((MethodInvoker)delegate
                 {
@@ -423,7 +423,7 @@ namespace p16dbg.UI.Windows.UserInterface
                 this.toolStripStatusLabel1.Text = message;
                 // Restarts the one-shot clear timer so the newest message stays visible for
                 // timeToView milliseconds; -1 keeps it until the next message.
-                t.Change(timeToView, Timeout.Infinite);
+                statusClearTimer.Change(timeToView, Timeout.Infinite);
             });
         }
 
@@ -494,7 +494,7 @@ namespace p16dbg.UI.Windows.UserInterface
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void testeToolStripMenuItem_Click(object sender, EventArgs e)
+        private void configurationToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Verificar se a janela não existe.
             if (this.configurationWindow.IsDisposed)
@@ -513,14 +513,14 @@ namespace p16dbg.UI.Windows.UserInterface
         /// <param name="configurationSettings"></param>
         private void saveSettings(ConfigurationProperties configurationSettings)
         {
-            Type type = typeof(ConfigurationProperties);
-            Type type2 = Settings.Default.GetType();
+            Type propertiesType = typeof(ConfigurationProperties);
+            Type settingsType = Settings.Default.GetType();
             // Every public instance property of ConfigurationProperties must exist on Settings
             // with the same name and a compatible type; a missing name makes propInUser null and
             // the copy throws.
-            foreach (PropertyInfo property in type.GetProperties(BindingFlags.Instance | BindingFlags.Public))
+            foreach (PropertyInfo property in propertiesType.GetProperties(BindingFlags.Instance | BindingFlags.Public))
             {
-                PropertyInfo propInUser = type2.GetProperty(property.Name, BindingFlags.Instance | BindingFlags.Public);
+                PropertyInfo propInUser = settingsType.GetProperty(property.Name, BindingFlags.Instance | BindingFlags.Public);
                 propInUser.SetValue(Settings.Default, property.GetValue(configurationSettings, null), null);
             }
             Settings.Default.Save();
@@ -931,11 +931,11 @@ namespace p16dbg.UI.Windows.UserInterface
                 // CPUStopped with the current timestamp, so that stop is not discarded as stale.
                 if (!LowLevelOperations.IsCpuStopped)
                 {
-                    LowLevelOperations.CpuStoppedRVal buff = LowLevelOperations.WaitForPing();
-                    if (buff.res)
+                    LowLevelOperations.CpuStoppedRVal pingResult = LowLevelOperations.WaitForPing();
+                    if (pingResult.res)
                     {
-                        buff.timestamp = DebugLogic.StepTimestamp;
-                        LowLevelOperations.OnCPUStopped(buff);
+                        pingResult.timestamp = DebugLogic.StepTimestamp;
+                        LowLevelOperations.OnCPUStopped(pingResult);
                     }
                     if (LowLevelOperations.IsCpuStopped)
                     {
@@ -957,7 +957,7 @@ namespace p16dbg.UI.Windows.UserInterface
             // The worker is stopped before the status timer, so no queued command can invoke into
             // a disposed form.
             LowLevelOperations.StopWorkerThread();
-            this.t.Change(Timeout.Infinite, Timeout.Infinite);
+            this.statusClearTimer.Change(Timeout.Infinite, Timeout.Infinite);
             if (disposing && components != null)
             {
                 components.Dispose();

@@ -22,7 +22,7 @@ namespace p16dbg.Tests
         /// </summary>
         private void ChangeFont(float size)
         {
-            fixture.Handler("testeToolStripMenuItem_Click");
+            fixture.Handler("configurationToolStripMenuItem_Click");
             ConfigurationWindow window = fixture.Field<ConfigurationWindow>("configurationWindow");
             Assert.True(fixture.Run(() => window.Visible));
             window.NewSettings.DebugWindowFont = new Font(FontFamily.GenericMonospace, size);
