@@ -112,7 +112,7 @@ namespace p16dbg.UI.Windows.UserInterface
                 bool sameFile = lastLoaded != null && lastLoaded.Equals(srcFilePathname);
                 // The breakpoint manager is treated as having four slots. Loading a different file
                 // removes them all; reloading the same file redraws those not Killed.
-                for (int idx = 0; idx < 4; idx++)
+                for (int idx = 0; idx < BreakPointManager.MAX_BREAKPOINTS; idx++)
                 {
                     if (sameFile)
                     {

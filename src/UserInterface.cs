@@ -144,13 +144,13 @@ namespace p16dbg.UI.Windows.UserInterface
 
         private void LowLevelOperations_WaitingForCPUStopped(int command)
         {
-            // The timer fires once after 500 ms (period -1); if the CPU has not stopped by then,
+            // The timer fires once after 500 ms (no period); if the CPU has not stopped by then,
             // the windows are disabled and only Stop stays enabled. A newer wait disposes the
             // older timer before it replaces this field.
             if (this.waitingForCpuStoppedTimer != null)
                 this.waitingForCpuStoppedTimer.Dispose();
-            this.waitingForCpuStoppedTimer = new System.Threading.Timer(LowLevelOperations_WaitingForCPUStoppedTimeoutCallback, command, UserInterface.WAITING_FOR_CPU_STOPPED_TIMEOUT, -1);
-            LowLevelOperations.OnDiagnosticMessageReceived("Wainting for Target to stop...", -1);
+            this.waitingForCpuStoppedTimer = new System.Threading.Timer(LowLevelOperations_WaitingForCPUStoppedTimeoutCallback, command, UserInterface.WAITING_FOR_CPU_STOPPED_TIMEOUT, Timeout.Infinite);
+            LowLevelOperations.OnDiagnosticMessageReceived("Wainting for Target to stop...", Timeout.Infinite);
         }
 
         private void LowLevelOperations_WaitingForCPUStoppedTimeoutCallback(object command)
@@ -442,7 +442,7 @@ namespace p16dbg.UI.Windows.UserInterface
                 if (percentage == 100)
                 {
                     this.toolStripProgressBar1.Value = 0;
-                    this.toolStripProgressBar1.Visible = false; ;
+                    this.toolStripProgressBar1.Visible = false;
                 }
             });
         }
@@ -729,8 +729,8 @@ namespace p16dbg.UI.Windows.UserInterface
 
         private void portTextFieldControl_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // 13 is the Enter key, which connects with the current IP and port.
-            if (e.KeyChar == 13)    //If User pressed enter key
+            // The Enter key connects with the current IP and port.
+            if (e.KeyChar == (char)Keys.Enter)    //If User pressed enter key
                 connSocketToolStripButton_Click(this, null);
 
         }
@@ -899,9 +899,9 @@ namespace p16dbg.UI.Windows.UserInterface
             {
                 // The reset keeps only the low four bits of the flags register (17) and sets
                 // register 15 to 0.
-                ushort flags = (ushort) DebugLogic.RegisterManagerActual.PeekRegister(17);
+                ushort flags = DebugLogic.RegisterManagerActual.PeekRegister(17);
                 DebugLogic.RegisterManagerActual.SetRegister(17, (ushort)(flags &0x000F));
-                DebugLogic.RegisterManagerActual.SetRegister(15, (ushort)0);
+                DebugLogic.RegisterManagerActual.SetRegister(15, 0);
             }));
         }
 
