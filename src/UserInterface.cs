@@ -773,7 +773,7 @@ namespace p16dbg.UI.Windows.UserInterface
             }
             LowLevelOperations.CommandQueue.Enqueue(new DebugCommand(() =>
             {
-                ushort instructionAddress = DebugLogic.RegisterManagerActual.PeekRegister(15);
+                ushort instructionAddress = DebugLogic.RegisterManagerActual.PeekRegister(RegisterManager.PC_REGISTER);
                 List<ValueChecked> data = LowLevelOperations.ReadMemory(instructionAddress, 2);
 
                 // The instruction is little-endian: the byte at the lower address is the low byte.
@@ -898,10 +898,10 @@ namespace p16dbg.UI.Windows.UserInterface
             LowLevelOperations.CommandQueue.Enqueue(new DebugCommand(() =>
             {
                 // The reset keeps only the low four bits of the flags register (17) and sets
-                // register 15 to 0.
+                // the PC to 0.
                 ushort flags = DebugLogic.RegisterManagerActual.PeekRegister(17);
                 DebugLogic.RegisterManagerActual.SetRegister(17, (ushort)(flags &0x000F));
-                DebugLogic.RegisterManagerActual.SetRegister(15, 0);
+                DebugLogic.RegisterManagerActual.SetRegister(RegisterManager.PC_REGISTER, 0);
             }));
         }
 

@@ -10,6 +10,7 @@ namespace p16dbg.LogicLayer
     public class RegisterManager
     {
         public const int REGISTER_COUNT = 18;
+        public const int PC_REGISTER = 15;
 
         /// <summary>
         /// The CPSR flags, from bit 5 down to bit 0

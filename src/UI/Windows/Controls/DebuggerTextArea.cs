@@ -11,7 +11,6 @@ namespace p16dbg.UI.Windows.Controls
     public class DebuggerTextArea : ListBox
     {
         private const int MARGIN_WIDTH = 18;
-        private const int PC_REGISTER = 15;
 
         /// <summary>
         /// A source line and the breakpoint on it
@@ -144,7 +143,7 @@ namespace p16dbg.UI.Windows.Controls
 
         private void RegisterManagerNormal_RegisterChanged(int regIdx, ushort newValue)
         {
-            if (regIdx != PC_REGISTER || !IsHandleCreated)
+            if (regIdx != RegisterManager.PC_REGISTER || !IsHandleCreated)
                 return;
             this.BeginInvoke((MethodInvoker)delegate
             {

@@ -59,7 +59,7 @@ namespace p16dbg.UI.Windows.Controls
         {
             // Enter shows the typed address; a text that is not hex leaves the view as it is
             ushort address;
-            if (e.KeyChar == 13 && ushort.TryParse(addressTextBox.Text, NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out address))
+            if (e.KeyChar == (char)Keys.Enter && ushort.TryParse(addressTextBox.Text, NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out address))
             {
                 startAddress = address;
                 RefreshContents();
